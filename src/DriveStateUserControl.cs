@@ -1,12 +1,9 @@
 using System;
 using DevExpress.XtraEditors;
 using ConverterSetting.Core;
-using ConverterSetting.Dao;
-using ConverterSetting.Utils;
 using ConverterSetting.Core.Dto;
 using System.Windows.Forms;
 using ConverterSetting.Properties;
-using DevExpress.XtraNavBar;
 
 namespace ConverterSetting
 {

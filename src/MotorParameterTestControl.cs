@@ -294,7 +294,7 @@ namespace ConverterSetting
                 return;
             }
 
-            // Every run mode is written as a single value to the same address, 8192. The RunMode
+            // Every run mode is written as a single value to the same address, 8192. The MotorOperationMode
             // value chosen is the command itself.
             var ComAddr = 8192.ToString();
             var result = modbusService.Write(ComAddr, Convert.ToInt16(operationMode));
@@ -306,7 +306,7 @@ namespace ConverterSetting
 
         private void btn正转运行_Click(object sender, EventArgs e)
         {
-            PerformAction((int)RunMode.正转运行);
+            PerformAction((int)MotorOperationMode.PositiveDirectionRun);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace ConverterSetting
         /// </summary>
         private void btn正转点动_MouseDown(object sender, MouseEventArgs e)
         {
-            PerformAction((int)RunMode.正转点动);
+            PerformAction((int)MotorOperationMode.PositiveDirectionJog);
         }
 
         /// <summary>
@@ -324,27 +324,27 @@ namespace ConverterSetting
         /// </summary>
         private void btn正转点动_MouseUp(object sender, MouseEventArgs e)
         {
-            PerformAction((int)RunMode.停机);
+            PerformAction((int)MotorOperationMode.JogStop);
         }
 
         private void btn反转运行_Click(object sender, EventArgs e)
         {
-            PerformAction((int)RunMode.反转运行);
+            PerformAction((int)MotorOperationMode.ReverseDirectionRun);
         }
 
         private void btn反转点动_MouseDown(object sender, MouseEventArgs e)
         {
-            PerformAction((int)RunMode.反转点动);
+            PerformAction((int)MotorOperationMode.ReverseDirectionJog);
         }
 
         private void btn反转点动_MouseUp(object sender, MouseEventArgs e)
         {
-            PerformAction((int)RunMode.停机);
+            PerformAction((int)MotorOperationMode.JogStop);
         }
 
         private void btn减速停止_Click(object sender, EventArgs e)
         {
-            PerformAction((int)RunMode.正常停止);
+            PerformAction((int)MotorOperationMode.Stop);
         }
 
         #endregion

@@ -75,6 +75,7 @@ namespace ConverterSetting
         {
             using var form = new EditSysConfigForm();
             form.ShowDialog();
+            gridControl1.DataSource = LoadData();
         }
         public void EditRecord()
         {
@@ -83,13 +84,15 @@ namespace ConverterSetting
             if (id == null) return;
             using var form = new EditSysConfigForm(id);
             form.ShowDialog();
+            gridControl1.DataSource = LoadData();
         }
         public void DeleteRecord()
         {
             string id = GetSelectedPrimaryKeyId();
             if (id == null) return;
-            // Deletes by primary key only; the grid's data source is not reloaded here.
+            // Deletes by primary key only.
             _sugarClient.Deleteable<SYSCONFIG>(id).ExecuteCommand();
+            gridControl1.DataSource = LoadData();
         }
         /// <summary>
         /// Returns null when no row is focused or its id is null. The cast assumes every grid row

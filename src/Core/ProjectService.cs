@@ -11,6 +11,8 @@ using System.Linq;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
+using DriveInfo = ConverterSetting.Core.Dto.DriveInfo;
+using DriveType = ConverterSetting.Core.Dto.DriveType;
 
 namespace ConverterSetting.Core
 {
