@@ -336,6 +336,7 @@ namespace ConverterSetting.Core
             SaveProject(true);
             driveFunCodeDic.Clear();
             driveModbusDic.Clear();
+            driveModbusIpDic.Clear();
             driveDic.Clear();
             ProjectRefresh();
             InsretRecentProject(projectFilePath, projectName);
@@ -557,17 +558,12 @@ namespace ConverterSetting.Core
         /// <param name="driveId">driveId</param>
         public void DeleteDrive(int driveId)
         {
-            //Close opened
             var service = GetDriveModbus(driveId);
-            if (service != null)
-            {
-                service.Close();
-            }
             var driveInfo = this.GetDriveInfo(driveId);
             driveFunCodeDic.TryRemove(driveId, out FunCodeService instance);
 
-            // The shared TCP connection is removed only when no remaining drive still uses the
-            // same (ip, port).
+            // The shared TCP connection is closed and removed only when no remaining drive still
+            // uses the same (ip, port).
             driveModbusIpDic.TryRemove(driveInfo.Station, out var ipInfo);
             var ipInfoCurrent = (driveInfo.Ip, driveInfo.Port);
             bool flag = false;
@@ -581,6 +577,8 @@ namespace ConverterSetting.Core
             }
             if (!flag)
             {
+                //Close opened
+                service?.Close();
                 driveModbusDic.TryRemove(ipInfoCurrent, out var driveService);
             }
             driveDic.TryRemove(driveId, out var driveInfoTemp);

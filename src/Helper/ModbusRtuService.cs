@@ -72,7 +72,7 @@ namespace ConverterSetting.Helper
         }
         public bool Connected => modbusRtu is not null && modbusRtu.IsOpen();
         /// <summary>
-        /// Any existing client is closed first. That close also cancels the heartbeat token.
+        /// Any existing client is closed first.
         /// </summary>
         public OperateResult Open(DriveInfo drive)
         {
@@ -98,7 +98,6 @@ namespace ConverterSetting.Helper
         {
             try
             {
-                heartbeatTokenSource.Cancel();
                 if (modbusRtu is not null)
                 {
                     modbusRtu.Close();

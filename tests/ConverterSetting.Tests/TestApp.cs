@@ -1,0 +1,180 @@
+using ConverterSetting.Core;
+using ConverterSetting.Core.Dto;
+using DriveSimulator;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ConverterSetting.Tests
+{
+    /// <summary>
+    /// The program as Main joins it, on a fresh database in a folder of its own, with the main
+    /// window subscribed to ProjectService, and a drive stand-in on loopback.
+    /// </summary>
+    public sealed class TestApp : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "ConverterSettingTests", Guid.NewGuid().ToString("N"));
+        public readonly IServiceProvider Services;
+        public readonly ProjectService Project;
+        public readonly MainForm MainForm;
+        public List<TreeMenu> Tree = new List<TreeMenu>();
+        public Drive Drive;
+
+        /// <summary>
+        /// Captions and texts of the message boxes closed by CloseMessageBoxes
+        /// </summary>
+        public readonly List<string> Messages = new List<string>();
+
+        private readonly SynchronizationContext previousContext = SynchronizationContext.Current;
+        private readonly List<Form> forms = new List<Form>();
+        private System.Windows.Forms.Timer messageBoxTimer;
+
+        public TestApp(params string[] presets)
+        {
+            Directory.CreateDirectory(Folder);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Services = Program.BuildServices(Path.Combine(Folder, "ConverterSetting.db"));
+            Project = Program.GetService<ProjectService>();
+            MainForm = Program.GetService<MainForm>();
+            Project.ProjectTreeRefresh += (s, tree) => Tree = tree;
+            Drive = new Drive(0, 15000);
+            foreach (var preset in presets)
+            {
+                var parts = preset.Split('=');
+                Drive.Preset(int.Parse(parts[0]), (ushort)int.Parse(parts[1]));
+            }
+            Drive.Start();
+        }
+
+        public string ProjectFile(string name = "project") => Path.Combine(Folder, name + ".json");
+
+        public void NewProject(string name = "project") => Project.CreateProject(name, Folder);
+
+        public void AddTcpDrive(int station = 1) => Project.CreateTcpDrive("127.0.0.1", Drive.Port, DriveModel.ModelOne, station);
+
+        public void Connect(int station = 1)
+        {
+            var result = Project.GetDriveModbus(station).Open(Project.GetDriveInfo(station));
+            Assert.True(result.IsSuccess, result.Message);
+        }
+
+        /// <summary>
+        /// A new project with a connected TCP drive at station 1, the current drive
+        /// </summary>
+        public void NewConnectedDrive()
+        {
+            NewProject();
+            AddTcpDrive();
+            Connect();
+            Project.SetCurrentDriveId(1);
+        }
+
+        public ushort Register(int address, byte station = 1) => Drive.GetRegister(station, address);
+
+        /// <summary>
+        /// Shows a control in a form of its own, so that its Load runs
+        /// </summary>
+        public T Show<T>(T control) where T : Control
+        {
+            var form = control as Form ?? new Form { Width = 1300, Height = 800, Controls = { control } };
+            control.Dock = control is Form ? control.Dock : DockStyle.Fill;
+            forms.Add(form);
+            form.Show();
+            Pump(() => form.IsHandleCreated, 2000);
+            Application.DoEvents();
+            return control;
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds or the time is up
+        /// </summary>
+        public static bool Pump(Func<bool> until, int milliseconds = 8000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (until())
+                {
+                    return true;
+                }
+                Thread.Sleep(20);
+            }
+            return until();
+        }
+
+        /// <summary>
+        /// From now on, every message box that opens is noted in Messages and closed
+        /// </summary>
+        public void CloseMessageBoxes()
+        {
+            messageBoxTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            messageBoxTimer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Messages.Add(box.Text + "：" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            messageBoxTimer.Start();
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+
+        /// <summary>
+        /// Raises a control's mouse event as a press of the left button would
+        /// </summary>
+        public static void Mouse(Control control, string onEvent)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
+        public void Dispose()
+        {
+            messageBoxTimer?.Stop();
+            foreach (var form in forms)
+            {
+                form.Dispose();
+            }
+            foreach (var modbus in Project.GetAllModbuService())
+            {
+                modbus.Close();
+            }
+            Drive.Dispose();
+            (Services as IDisposable).Dispose();
+            Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(previousContext);
+        }
+    }
+
+    /// <summary>
+    /// A serial line between the program and the drive: a socat pair of ptys
+    /// </summary>
+    public sealed class SerialLine : IDisposable
+    {
+        public readonly string DrivePath = Path.Combine(Path.GetTempPath(), "ttyDrive" + Guid.NewGuid().ToString("N"));
+        public readonly string AppPath = Path.Combine(Path.GetTempPath(), "ttyApp" + Guid.NewGuid().ToString("N"));
+        private readonly System.Diagnostics.Process socat;
+
+        public SerialLine()
+        {
+            socat = System.Diagnostics.Process.Start("socat", $"pty,raw,echo=0,link={DrivePath} pty,raw,echo=0,link={AppPath}");
+            Assert.True(TestApp.Pump(() => File.Exists(DrivePath) && File.Exists(AppPath), 5000), "socat made no ptys");
+        }
+
+        public void Dispose()
+        {
+            socat.Kill();
+            socat.WaitForExit();
+        }
+    }
+}
