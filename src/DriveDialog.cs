@@ -17,12 +17,12 @@ namespace ConverterSetting
         private readonly TextBox ip = new TextBox { Text = "127.0.0.1" };
         private readonly NumericUpDown port = new NumericUpDown { Maximum = 65535, Value = 502 };
         private readonly ComboBox portName = new ComboBox { Text = "COM1" };
-        private readonly ComboBox baudRate = new ComboBox { DataSource = new[] { 9600, 19200, 38400, 57600, 115200 } };
+        private readonly ComboBox baudRate = new ComboBox { Items = { 9600, 19200, 38400, 57600, 115200 }, Text = "9600" };
         private readonly NumericUpDown dataBits = new NumericUpDown { Minimum = 5, Maximum = 8, Value = 8 };
-        private readonly ComboBox stopBits = new ComboBox { DataSource = new[] { StopBits.One, StopBits.OnePointFive, StopBits.Two }, DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly ComboBox parity = new ComboBox { DataSource = Enum.GetValues(typeof(Parity)), DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox stopBits = Choices(new[] { StopBits.One, StopBits.OnePointFive, StopBits.Two });
+        private readonly ComboBox parity = Choices(Enum.GetValues(typeof(Parity)));
         private readonly NumericUpDown station = new NumericUpDown { Minimum = 1, Maximum = 247, Value = 1 };
-        private readonly ComboBox driveModel = new ComboBox { DataSource = Enum.GetValues(typeof(DriveModel)), DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox driveModel = Choices(Enum.GetValues(typeof(DriveModel)));
 
         public DriveDialog(DriveType driveType)
         {
@@ -55,6 +55,17 @@ namespace ConverterSetting
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        private static ComboBox Choices(Array choices)
+        {
+            var comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            foreach (var choice in choices)
+            {
+                comboBox.Items.Add(choice);
+            }
+            comboBox.SelectedIndex = 0;
+            return comboBox;
         }
 
         private void AddField(string name, Control control)

@@ -28,13 +28,14 @@ namespace ConverterSetting.Tests
         public Drive Drive;
 
         /// <summary>
-        /// Captions and texts of the message boxes closed by CloseMessageBoxes
+        /// Texts of the message boxes that opened, each closed at once
         /// </summary>
         public readonly List<string> Messages = new List<string>();
 
         private readonly SynchronizationContext previousContext = SynchronizationContext.Current;
         private readonly List<Form> forms = new List<Form>();
-        private System.Windows.Forms.Timer messageBoxTimer;
+        private readonly System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly List<Func<Form, bool>> dialogActions = new List<Func<Form, bool>>();
 
         public TestApp(params string[] presets)
         {
@@ -51,6 +52,8 @@ namespace ConverterSetting.Tests
                 Drive.Preset(int.Parse(parts[0]), (ushort)int.Parse(parts[1]));
             }
             Drive.Start();
+            dialogTimer.Tick += WatchDialogs;
+            dialogTimer.Start();
         }
 
         public string ProjectFile(string name = "project") => Path.Combine(Folder, name + ".json");
@@ -111,20 +114,39 @@ namespace ConverterSetting.Tests
         }
 
         /// <summary>
-        /// From now on, every message box that opens is noted in Messages and closed
+        /// Once a dialog of type T opens, the action runs on it
         /// </summary>
-        public void CloseMessageBoxes()
+        public void OnDialog<T>(Action<T> action) where T : Form
         {
-            messageBoxTimer = new System.Windows.Forms.Timer { Interval = 50 };
-            messageBoxTimer.Tick += (s, e) =>
+            dialogActions.Add(form =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                if (form is T dialog)
                 {
-                    Messages.Add(box.Text + "：" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
+                    // posted, so that a message box the action opens is closed by the next tick
+                    dialog.BeginInvoke(action, dialog);
+                    return true;
                 }
-            };
-            messageBoxTimer.Start();
+                return false;
+            });
+        }
+
+        /// <summary>
+        /// Notes and closes every message box, and hands the other dialogs to their actions
+        /// </summary>
+        private void WatchDialogs(object sender, EventArgs e)
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form).ToString());
+                    form.Close();
+                }
+                else
+                {
+                    dialogActions.RemoveAll(action => action(form));
+                }
+            }
         }
 
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
@@ -140,7 +162,7 @@ namespace ConverterSetting.Tests
 
         public void Dispose()
         {
-            messageBoxTimer?.Stop();
+            dialogTimer.Dispose();
             foreach (var form in forms)
             {
                 form.Dispose();
