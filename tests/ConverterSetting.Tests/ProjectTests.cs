@@ -123,6 +123,22 @@ namespace ConverterSetting.Tests
         }
 
         [Fact]
+        public void NewProjectForgetsTheOldProjectsEndpoints()
+        {
+            using var app = new TestApp();
+            app.NewProject("old");
+            app.AddTcpDrive(2);
+            app.NewProject("new");
+            app.AddTcpDrive(1);
+            app.Connect(1);
+            var link = app.Project.GetDriveModbus(1);
+
+            app.Project.DeleteDrive(1);
+
+            Assert.False(link.Connected);
+        }
+
+        [Fact]
         public void DriveListShowsOnlineAfterConnectAndOfflineAfterClose()
         {
             using var app = new TestApp();
