@@ -174,6 +174,7 @@ namespace ConverterSetting.Tests
             Drive.Dispose();
             (Services as IDisposable).Dispose();
             Application.DoEvents();
+            Directory.Delete(Folder, true);
             SynchronizationContext.SetSynchronizationContext(previousContext);
         }
     }
