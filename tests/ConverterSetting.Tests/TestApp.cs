@@ -86,12 +86,15 @@ namespace ConverterSetting.Tests
         /// </summary>
         public T Show<T>(T control) where T : Control
         {
-            var form = control as Form ?? new Form { Width = 1300, Height = 800, Controls = { control } };
-            control.Dock = control is Form ? control.Dock : DockStyle.Fill;
+            var form = control as Form;
+            if (form is null)
+            {
+                control.Dock = DockStyle.Fill;
+                form = new Form { Width = 1300, Height = 800, Controls = { control } };
+            }
             forms.Add(form);
             form.Show();
             Pump(() => form.IsHandleCreated, 2000);
-            Application.DoEvents();
             return control;
         }
 
