@@ -39,6 +39,11 @@ namespace ConverterSetting
             projectService.DriveChange += (s, driveId) => InvokeOnUi(() => statusLabel.Text = "当前设备：" + projectService.GetDriveInfo(driveId)?.Name);
             projectService.driveFaultEvent += (s, fault) => InvokeOnUi(() =>
             {
+                if (!fault.IsSuccess && CurrentDriveConnected)
+                {
+                    // a lost-link notice that a connect has overtaken
+                    return;
+                }
                 driveFault = fault;
                 statusLabel.Text = fault.IsSuccess ? "设备故障：" + fault.Content?.faultName : "设备连接已断开";
             });
@@ -109,6 +114,8 @@ namespace ConverterSetting
             }
         }
 
+        private bool CurrentDriveConnected => projectService.GetDriveModbus(projectService.GetCurrentDriveId())?.Connected == true;
+
         private void OpenFirstRecentProject()
         {
             var recentProject = projectService.GetFirstRecentProject();
@@ -141,6 +148,7 @@ namespace ConverterSetting
             }
             projectTree.ExpandAll();
             projectTree.EndUpdate();
+            ShowContent(null);
         }
 
         private void ShowNode(TreeMenu treeMenu)
@@ -181,7 +189,7 @@ namespace ConverterSetting
 
         private string DriveFaultText()
         {
-            if (driveFault is null)
+            if (driveFault is null || !driveFault.IsSuccess && CurrentDriveConnected)
             {
                 return "无故障";
             }
@@ -193,8 +201,8 @@ namespace ConverterSetting
         }
 
         /// <summary>
-        /// Replaces the content panel's view; the old view is disposed, which stops its timers, and
-        /// leaving the drive log closes its stream.
+        /// Replaces the content panel's view (null leaves it empty); the old view is disposed, which
+        /// stops its timers, and leaving the drive log closes its stream.
         /// </summary>
         private void ShowContent(Control view)
         {
@@ -206,6 +214,10 @@ namespace ConverterSetting
             foreach (Control old in contentPanel.Controls.Cast<Control>().ToList())
             {
                 old.Dispose();
+            }
+            if (view is null)
+            {
+                return;
             }
             view.Dock = DockStyle.Fill;
             contentPanel.Controls.Add(view);
@@ -269,6 +281,11 @@ namespace ConverterSetting
         {
             var driveId = projectService.GetCurrentDriveId();
             var result = projectService.GetDriveModbus(driveId).Open(projectService.GetDriveInfo(driveId));
+            if (result.IsSuccess)
+            {
+                // the status line names the drive again instead of the lost link
+                projectService.SetCurrentDriveId(driveId);
+            }
             XtraMessageBox.Show(result.IsSuccess ? "连接成功" : "连接失败：" + result.Message, "连接提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

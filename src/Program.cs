@@ -1,4 +1,5 @@
 using ConverterSetting.Core;
+using DevExpress.XtraEditors;
 using Microsoft.Extensions.DependencyInjection;
 using SqlSugar;
 using System;
@@ -16,6 +17,7 @@ namespace ConverterSetting
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (s, e) => XtraMessageBox.Show(e.Exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             BuildServices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConverterSetting.db"));
             Application.Run(GetService<MainForm>());
         }

@@ -108,6 +108,26 @@ namespace ConverterSetting.Tests
 
             Assert.True(TestApp.Pump(() => status.Text == "设备连接已断开", 5000));
             Assert.Equal("设备连接已断开", Select(form, TreeType.DriveFault).Text);
+            Assert.True(TestApp.Pump(() => status.Text == "设备连接已断开", 5000));
+            Menu(form, "设备", "连接设备");
+            Assert.Contains("连接成功", app.Messages);
+            Assert.Equal("当前设备：" + app.Project.GetDriveInfo(1).Name, status.Text);
+            Select(form, TreeType.Drive);
+            Assert.Equal("无故障", Select(form, TreeType.DriveFault).Text);
+        }
+
+        [Fact]
+        public void RebuildingTheTreeEmptiesTheContentPanel()
+        {
+            using var app = new TestApp();
+            var form = app.Show(app.MainForm);
+            app.NewProject();
+            app.AddTcpDrive();
+            var driveList = Select(form, TreeType.Project);
+
+            Menu(form, "设备", "删除设备");
+            Assert.Null(Content(form));
+            Assert.True(driveList.IsDisposed);
         }
 
         [Fact]
