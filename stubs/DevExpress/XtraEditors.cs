@@ -136,6 +136,15 @@ namespace DevExpress.XtraEditors
                 FlatAppearance.BorderSize = value == BorderStyles.NoBorder ? 0 : 1;
             }
         }
+
+        // Mono draws no caption when a button's text area (its height less 4 px on each side) is shorter
+        // than one line: a scale that would cut it that short leaves the height as designed.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            if (Height * factor.Height < TextRenderer.MeasureText(Text, Font).Height + 8)
+                factor.Height = Math.Max(factor.Height, 1);
+            base.ScaleControl(factor, specified);
+        }
     }
 
     public class PanelControl : Panel, ISupportInitialize

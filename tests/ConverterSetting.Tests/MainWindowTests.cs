@@ -108,7 +108,6 @@ namespace ConverterSetting.Tests
 
             Assert.True(TestApp.Pump(() => status.Text == "设备连接已断开", 5000));
             Assert.Equal("设备连接已断开", Select(form, TreeType.DriveFault).Text);
-            Assert.True(TestApp.Pump(() => status.Text == "设备连接已断开", 5000));
             Menu(form, "设备", "连接设备");
             Assert.Contains("连接成功", app.Messages);
             Assert.Equal("当前设备：" + app.Project.GetDriveInfo(1).Name, status.Text);
