@@ -76,6 +76,9 @@ namespace ConverterSetting
             }
             else
             {
+                // The stored row is updated, so the columns this form does not show keep their
+                // values.
+                model = sugarClient.Queryable<SYSCONFIG>().First(x => x.id == Id_val.Text) ?? model;
                 model.name = name_val.Text;
                 model.code = code_val.Text;
                 model.value = value.Text;

@@ -81,9 +81,9 @@ namespace ConverterSetting
                 }
                 else
                 {
-                    // This clears the lower binary field, not textEdit1. Its own handler then sees
-                    // empty text and clears all three lower fields.
-                    binary_textEdit.Text = "";
+                    // Clearing textEdit1 fires this handler again with empty text, which clears
+                    // all three upper fields.
+                    textEdit1.Text = "";
                 }
             }
             else if (trigeredSender == textEdit3)
@@ -109,7 +109,7 @@ namespace ConverterSetting
                 }
                 else
                 {
-                    decimal_textEdit.Text = "";
+                    textEdit3.Text = "";
                 }
             }
             else if (trigeredSender == textEdit2)
@@ -122,7 +122,7 @@ namespace ConverterSetting
                 }
                 else
                 {
-                    hex_textEdit.Text = "";
+                    textEdit2.Text = "";
                 }
             }
         }
@@ -172,7 +172,7 @@ namespace ConverterSetting
             }
             else if (trigeredSender == hex_textEdit)
             {
-                if (IsHexadecimalString(inputValue))
+                if (IsHexadecimalString(inputValue) && inputValue.Length <= 16)
                 {
                     long hexValue = ConvertHexadecimalToDecimal(inputValue);
                     this.decimal_textEdit.Text = hexValue.ToString();
@@ -254,8 +254,8 @@ namespace ConverterSetting
 
         private long ConvertHexadecimalToDecimal(string hexadecimal)
         {
-            // More than 16 hex digits throw OverflowException. Exactly 16 digits with the top bit
-            // set give a negative long.
+            // More than 16 hex digits throw OverflowException, so the hex field takes at most 16.
+            // Exactly 16 digits with the top bit set give a negative long.
             return Convert.ToInt64(hexadecimal, 16);
         }
         
@@ -263,7 +263,8 @@ namespace ConverterSetting
         {
             //保存值
             // 检查输入范围
-            int val= Convert.ToInt32(this.decimal_textEdit.Text);
+            // An empty field counts as out of range; so does a value beyond Int32 when compared.
+            long val = long.TryParse(this.decimal_textEdit.Text, out long parsed) ? parsed : long.MinValue;
            
             int driveId=projectService.GetCurrentDriveId();
             IModbusBaseService modbusClientService = projectService.GetDriveModbus(driveId);
@@ -303,6 +304,7 @@ namespace ConverterSetting
             }
             ushort retVal = 0;
             short retValShort=0;
+            OperateResult retw;
             //浮点型需要判断缩放比例
             if (funCodeTemp.scale > 0)
             {
@@ -310,20 +312,28 @@ namespace ConverterSetting
                 // any fraction. For example, "12.5" with scale 10 writes 125, and "1.27" with
                 // scale 10 writes 12.
                 retVal=(ushort)(Convert.ToDouble(this.decimal_textEdit.Text) * funCodeTemp.scale);
-                var retw = modbusClientService.Write(this.address, retVal);
+                retw = modbusClientService.Write(this.address, retVal);
             }
             else
             {
-                // When scale is zero or negative, the value is written as a signed short.
+                // When scale is zero or negative, the value is written as a signed short, times
+                // the scale's size; a scale of zero leaves the value as it is.
                 // Convert.ToInt16 rounds to the nearest integer, with halves going to the even
                 // one, and throws OverflowException outside -32768..32767.
-                retValShort = Convert.ToInt16(System.Convert.ToDouble(this.decimal_textEdit.EditValue) * funCodeTemp.scale);
+                retValShort = Convert.ToInt16(System.Convert.ToDouble(this.decimal_textEdit.EditValue) * Math.Max(1, Math.Abs(funCodeTemp.scale)));
                 retVal = (ushort)(Convert.ToDouble(this.decimal_textEdit.Text) * funCodeTemp.scale);
-                var retw = modbusClientService.Write(this.address, retValShort);
+                retw = modbusClientService.Write(this.address, retValShort);
             }
 
-           
-            // The form closes after the write call, whatever the call returned.
+            // A failed write keeps the form open with the drive's answer.
+            if (!retw.IsSuccess)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("参数写入失败：" + retw.Message,
+                           "参数输入提示",
+                           System.Windows.Forms.MessageBoxButtons.OK,
+                           System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
             this.Close();
             return;
         }

@@ -85,9 +85,11 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
             return;
         // When a write fails or the drive is offline, the old value is put back with
         // SetRowCellValue, and that raises this event again. oldSetValue then holds the restored
-        // text, so this check stops the restore from being written to the drive a second time.
+        // text, so this check stops the restore from being written to the drive a second time;
+        // it is cleared there, so a later edit to the same text is written.
         if (setValue == oldSetValue)//如果修改的值未发生更改，则直接跳出
         {
+            oldSetValue = "";
             return;
         }
         //进行modbus设置
@@ -108,10 +110,10 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
             Int16 writeValue2 = 0;
             if (gridView1.ActiveEditor is DevExpress.XtraEditors.LookUpEdit)
             {
-                // For a drop-down the list position (ItemIndex) is written, not the option's
-                // value. Row order in GetDynamicDataSource therefore decides what reaches the
-                // register.
-                writeValue = Convert.ToUInt16(((DevExpress.XtraEditors.LookUpEdit)gridView1.ActiveEditor).ItemIndex);
+                // For a drop-down the chosen option's value ("value：name") is written as it is,
+                // whatever the scale.
+                writeValue = Convert.ToUInt16(funCodeService.GetOption(setValue).Value);
+                writeValue2 = (short)writeValue;
             }
             else if (gridView1.ActiveEditor is DevExpress.XtraEditors.SpinEdit)
             {
@@ -124,15 +126,14 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
                 }
                 else
                 {
-                    // A negative scale is sent as a signed 16-bit word, using the absolute scale.
-                    // With scale -10, -3.2 becomes -32. Convert.ToInt16 rounds and throws if the
-                    // value is outside -32768..32767.
-                    writeValue2 = Convert.ToInt16(Convert.ToDouble(spinEdit.EditValue) * Math.Abs(scale));
+                    // A negative scale is sent as a signed 16-bit word, using the absolute scale,
+                    // and a scale of zero as the value itself. With scale -10, -3.2 becomes -32.
+                    // Convert.ToInt16 rounds and throws if the value is outside -32768..32767.
+                    writeValue2 = Convert.ToInt16(Convert.ToDouble(spinEdit.EditValue) * Math.Max(1, Math.Abs(scale)));
                 }
             }
 
-            // A scale of exactly zero matches neither branch, so nothing is written. Lookup edits
-            // are also sent only through this scale test.
+            // A positive scale sends writeValue; zero or negative sends writeValue2.
             if (scale > 0)
             {
                 var result = modbusService.Write(readCode, writeValue);
@@ -147,7 +148,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
                     oldSetValue = "";
                 }
             }
-            else if (scale < 0)
+            else
             {
                 var result = modbusService.Write(readCode, writeValue2);
                 if (!result.IsSuccess)
@@ -264,6 +265,8 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
             {
                 return;
             }
+            // The column's shared editor is made read-only below for some rows only.
+            e.Column.ColumnEdit.ReadOnly = false;
             if (writeLevel.Contains("只读"))//只读无法编辑
             {
                 // ReadOnly is set on the column's shared repository item, not on a per-row editor.

@@ -17,6 +17,10 @@ namespace ConverterSetting.Core
         /// next receive is posted, so at most 1024 bytes arrive per callback.
         /// </summary>
         private byte[] dataReceived = new byte[1024];
+        /// <summary>
+        /// Keeps the bytes of a character split across two chunks until the rest arrives
+        /// </summary>
+        private Decoder logDecoder = Encoding.UTF8.GetDecoder();
         private Socket tcpClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
         public DriveLogService(ProjectService projectService)
         {
@@ -58,12 +62,11 @@ namespace ConverterSetting.Core
             {
                 return;
             }
-            // A socket cannot reconnect after Close, so a fresh one is created for every Open.
-            if (tcpClient.Connected)
-            {
-                tcpClient.Close();
-            }
+            // A socket cannot reconnect after Close, so a fresh one is created for every Open; the
+            // old one is closed whether or not it ever connected.
+            tcpClient.Close();
             tcpClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            logDecoder = Encoding.UTF8.GetDecoder();
 
             await Task.Run(async () =>
             {
@@ -127,17 +130,20 @@ namespace ConverterSetting.Core
         {
             try
             {
-                // A zero-byte read means the peer closed; the loop still re-posts a receive, and
-                // errors end the loop silently.
+                // A zero-byte read means the peer closed, and ends the loop; errors end it silently.
                 int iRx = tcpClient.EndReceive(asyn);
+                if (iRx == 0)
+                {
+                    return;
+                }
                 byte[] dataArray = new byte[iRx];
                 Buffer.BlockCopy(dataReceived, 0, dataArray, 0, iRx);
-                // The next receive is posted before decoding so the shared buffer is free to be
-                // overwritten only after the copy above.
+                // Decoded before the next receive is posted, so the chunks pass the decoder in
+                // order; a multi-byte UTF-8 character split across two chunks comes out whole.
+                char[] chars = new char[logDecoder.GetCharCount(dataArray, 0, iRx)];
+                logDecoder.GetChars(dataArray, 0, iRx, chars, 0);
+                string receivedString = new string(chars);
                 WaitForData();
-                // A multi-byte UTF-8 character split across two chunks decodes as replacement
-                // characters in both events.
-                string receivedString = Encoding.UTF8.GetString(dataArray);
                 driveLogBeginReceive?.Invoke(this, receivedString);
             }
             catch (Exception)

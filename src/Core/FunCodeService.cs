@@ -121,6 +121,22 @@ namespace ConverterSetting.Core
             return funCodes.ToDictionary(p => p.funCode, p => p.currentValue);
         }
 
+        /// <summary>
+        /// Puts back the values a project saved for this drive (key funCode); codes the table no
+        /// longer holds are passed over
+        /// </summary>
+        public void SetFunCodeValues(Dictionary<string, string> funCodeValues)
+        {
+            foreach (var funCodeValue in funCodeValues ?? new Dictionary<string, string>())
+            {
+                var funCode = GetFunCode(funCodeValue.Key);
+                if (funCode != null)
+                {
+                    funCode.currentValue = funCodeValue.Value;
+                }
+            }
+        }
+
         public double GetMinValue(string funCode)
         {
             return double.Parse(GetFunCode(funCode).minVal);
@@ -228,7 +244,7 @@ namespace ConverterSetting.Core
                         progress(new FunCodeProgressInfo { SumCount = readCodes.Count, CurrentCount = i, CurrentFunCode = funCode.funCode, IsError = true, ErrorMessage = funCode.funCode + " " + result.Message });
                         return;
                     }
-                    funCode.currentValue = (value / Math.Abs(funCode.scale)).ToString();
+                    funCode.currentValue = (value / Math.Max(1, Math.Abs(funCode.scale))).ToString();
                     funCode.isRead = true;
                     progress(new FunCodeProgressInfo { SumCount = readCodes.Count, CurrentCount = i + 1, CurrentFunCode = funCode.funCode });
                 }

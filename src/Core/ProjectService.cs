@@ -331,9 +331,12 @@ namespace ConverterSetting.Core
             this.projectFilePath = projectFilePath;
             this.projectName = projectName;
             this.projectFolderPath = projectFolderPath;
+            this.projectId = Guid.NewGuid().ToString();
             // Writes the new project file with no drives and a fresh project id before the
             // in-memory drives are cleared.
             SaveProject(true);
+            // The old project's links are closed before they are dropped.
+            GetAllModbuService().ForEach(p => p.Close());
             driveFunCodeDic.Clear();
             driveModbusDic.Clear();
             driveModbusIpDic.Clear();
@@ -356,6 +359,7 @@ namespace ConverterSetting.Core
             // Drive entries are rebuilt through the Create methods, so a duplicate station in the
             // file throws part way through.
             ProjectInfo projectInfo = JsonSerializer.Deserialize<ProjectInfo>(json);
+            GetAllModbuService().ForEach(p => p.Close());
             driveFunCodeDic.Clear();
             driveModbusDic.Clear();
             driveModbusIpDic.Clear();
@@ -374,11 +378,11 @@ namespace ConverterSetting.Core
                 var funCodeValues = driveInfo.FunCodeValues;
                 if (driveInfo.DriveType == DriveType.COM)
                 {
-                    CreateComDrive(driveInfo.PortName, driveInfo.BaudRate, driveInfo.DataBits, driveInfo.StopBits, driveInfo.Parity, driveInfo.DriveModel, driveInfo.Station, null);
+                    CreateComDrive(driveInfo.PortName, driveInfo.BaudRate, driveInfo.DataBits, driveInfo.StopBits, driveInfo.Parity, driveInfo.DriveModel, driveInfo.Station, funCodeValues);
                 }
                 else
                 {
-                    CreateTcpDrive(driveInfo.Ip, driveInfo.Port, driveInfo.DriveModel, driveInfo.Station);
+                    CreateTcpDrive(driveInfo.Ip, driveInfo.Port, driveInfo.DriveModel, driveInfo.Station, funCodeValues);
                 }
             }
             if (driveInfos.Any())
@@ -405,7 +409,7 @@ namespace ConverterSetting.Core
             }
             ProjectInfo projectInfo = new ProjectInfo
             {
-                ProjectId = Guid.NewGuid().ToString(),
+                ProjectId = this.projectId,
                 ProjectName = this.projectName,
                 Drives = new List<DriveInfo>()
             };
@@ -450,7 +454,8 @@ namespace ConverterSetting.Core
         /// <param name="ip">ip</param>
         /// <param name="port">port</param>
         /// <param name="station">Drive device number</param>
-        public void CreateTcpDrive(string ip, int port, DriveModel driveModel, int station = 1)
+        /// <param name="funCodeValues">Parameterized data</param>
+        public void CreateTcpDrive(string ip, int port, DriveModel driveModel, int station = 1, Dictionary<string, string> funCodeValues = null)
         {
             if (string.IsNullOrEmpty(projectFilePath))
             {
@@ -482,6 +487,7 @@ namespace ConverterSetting.Core
             };
             // Blocks the caller until the function-code data is loaded.
             funCodeService.LoadData().Wait();
+            funCodeService.SetFunCodeValues(funCodeValues);
             driveDic.AddOrUpdate(station, driveInfo, (o, p) => { return driveInfo; });
             driveFunCodeDic.AddOrUpdate(station, funCodeService, (o, p) => { return funCodeService; });
             driveModbusIpDic.TryAdd(station, (ip, port));
@@ -545,6 +551,7 @@ namespace ConverterSetting.Core
                 DriveModel = driveModel
             };
             funCodeService.LoadData().Wait();
+            funCodeService.SetFunCodeValues(funCodeValues);
             driveDic.AddOrUpdate(station, driveInfo, (o, p) => { return driveInfo; });
             driveFunCodeDic.AddOrUpdate(station, funCodeService, (o, p) => { return funCodeService; });
             driveModbusDic.AddOrUpdate((string.Empty, station), modbus, (o, p) => { return modbus; });
@@ -579,7 +586,7 @@ namespace ConverterSetting.Core
             {
                 //Close opened
                 service?.Close();
-                driveModbusDic.TryRemove(ipInfoCurrent, out var driveService);
+                driveModbusDic.TryRemove(driveInfo.DriveType == DriveType.TCP ? ipInfoCurrent : (string.Empty, driveInfo.Station), out var driveService);
             }
             driveDic.TryRemove(driveId, out var driveInfoTemp);
             ProjectRefresh();

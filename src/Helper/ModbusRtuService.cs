@@ -47,7 +47,11 @@ namespace ConverterSetting.Helper
         private ModbusRtu modbusRtu;
         public bool EnableState { get; set; }
 
-        private object _lock => new();
+        /// <summary>
+        /// Heartbeat and public reads and writes take this one monitor, so requests never
+        /// interleave on the serial line.
+        /// </summary>
+        private readonly object _lock = new();
         private DateTime _lastUpdateTime = DateTime.Now;
 
         /// <summary>
@@ -111,56 +115,64 @@ namespace ConverterSetting.Helper
             }
         }
 
+        private T Locked<T>(Func<T> request)
+        {
+            lock (_lock)
+            {
+                return request();
+            }
+        }
+
         public OperateResult<ushort> ReadUInt16(string address)
-          => modbusRtu.ReadUInt16(address);
+          => Locked(() => modbusRtu.ReadUInt16(address));
         public OperateResult<short> ReadInt16(string address)
-           => modbusRtu.ReadInt16(address);
+           => Locked(() => modbusRtu.ReadInt16(address));
         public OperateResult<short[]> ReadInt16(string address, ushort length)
-            => modbusRtu.ReadInt16(address, length);
+            => Locked(() => modbusRtu.ReadInt16(address, length));
         /// <summary>
         /// These overloads return Content directly without checking IsSuccess.
         /// </summary>
         public int ReadInt32(string address)
-            => modbusRtu.ReadInt32(address).Content;
+            => Locked(() => modbusRtu.ReadInt32(address).Content);
         public int[] ReadInt32(string address, ushort length)
-           => modbusRtu.ReadInt32(address, length).Content;
+           => Locked(() => modbusRtu.ReadInt32(address, length).Content);
 
         public float ReadFloat(string address)
-          => modbusRtu.ReadFloat(address).Content;
+          => Locked(() => modbusRtu.ReadFloat(address).Content);
         public float[] ReadFloat(string address, ushort length)
-         => modbusRtu.ReadFloat(address, length).Content;
+         => Locked(() => modbusRtu.ReadFloat(address, length).Content);
 
         public double ReadDouble(string address)
-            => modbusRtu.ReadDouble(address).Content;
+            => Locked(() => modbusRtu.ReadDouble(address).Content);
         public double[] ReadDouble(string address, ushort length)
-            => modbusRtu.ReadDouble(address, length).Content;
+            => Locked(() => modbusRtu.ReadDouble(address, length).Content);
 
 
         public OperateResult Write(string address, short value)
-            => modbusRtu.Write(address, value);
+            => Locked(() => modbusRtu.Write(address, value));
         public OperateResult Write(string address, short[] value)
-            => modbusRtu.Write(address, value);
+            => Locked(() => modbusRtu.Write(address, value));
 
         public OperateResult Write(string address, ushort value)
-            => modbusRtu.Write(address, value);
+            => Locked(() => modbusRtu.Write(address, value));
         public OperateResult Write(string address, ushort[] value)
-            => modbusRtu.Write(address, value);
+            => Locked(() => modbusRtu.Write(address, value));
         public bool Write(string address, double value)
-            => modbusRtu.Write(address, value).IsSuccess;
+            => Locked(() => modbusRtu.Write(address, value).IsSuccess);
         public bool Write(string address, double[] values)
-            => modbusRtu.Write(address, values).IsSuccess;
+            => Locked(() => modbusRtu.Write(address, values).IsSuccess);
 
         /// <summary>
         /// Always reads 16 registers from the given address.
         /// </summary>
         public OperateResult<byte[]> ReadCustomer(string address)
-            => modbusRtu.Read(address, 16);
+            => Locked(() => modbusRtu.Read(address, 16));
 
         public OperateResult Write(string address, byte[] values)
-            => modbusRtu.Write(address, values);
+            => Locked(() => modbusRtu.Write(address, values));
 
         public OperateResult<ushort[]> ReadUInt16(string address, ushort length)
-           => modbusRtu.ReadUInt16(address, length);
+           => Locked(() => modbusRtu.ReadUInt16(address, length));
 
         /// <summary>
         /// EnableState mirrors the write result, so a failed enable leaves it false.

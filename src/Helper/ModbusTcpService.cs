@@ -312,8 +312,9 @@ namespace ConverterSetting.Helper
 
         public void Dispose()
         {
-            // Stops only the heartbeat loop; the connection stays open until Close.
+            // Stops the heartbeat loop and closes the connection.
             heartbeatTokenSource.Cancel();
+            Close();
         }
 
         public async Task<OperateResult> Enable()

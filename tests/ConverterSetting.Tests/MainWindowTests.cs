@@ -1,10 +1,13 @@
+using ConverterSetting.Core;
 using ConverterSetting.Core.Dto;
 using ConverterSetting.Entity;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -91,9 +94,17 @@ namespace ConverterSetting.Tests
             app.NewConnectedDrive();
 
             var log = Assert.IsType<TextBox>(Select(form, TreeType.DriveLog));
+            var stream = new DriveLogService(app.Project);
+            var received = new ConcurrentQueue<string>();
+            stream.DriveLogBeginReceive += (s, text) => received.Enqueue(text);
+            _ = stream.Open();
+            Assert.True(TestApp.Pump(() => stream.Connected));
             app.Project.GetDriveModbus(1).Write("8192", (short)5);
 
             Assert.True(TestApp.Pump(() => log.Text.Contains("write 8192 = 5")));
+            app.Drive.Stop();
+            Thread.Sleep(300);
+            Assert.DoesNotContain("", received);
         }
 
         [Fact]
@@ -150,6 +161,8 @@ namespace ConverterSetting.Tests
             TestApp.Find<SimpleButton>(page, "btnAdd").PerformClick();
             var added = Rows().Single(r => r.code == "Language");
             Assert.Contains("添加成功", app.Messages);
+            added.remark = "界面语言";
+            Program.GetService<SqlSugar.ISqlSugarClient>().Updateable(added).ExecuteCommand();
 
             view.FocusedRowHandle = Rows().IndexOf(added);
             app.OnDialog<EditSysConfigForm>(dialog =>
@@ -161,6 +174,7 @@ namespace ConverterSetting.Tests
             });
             TestApp.Find<SimpleButton>(page, "btnEdit").PerformClick();
             Assert.Equal("en", Rows().Single(r => r.code == "Language").value);
+            Assert.Equal("界面语言", Rows().Single(r => r.code == "Language").remark);
             Assert.Equal(7, Rows().Count);
 
             view.FocusedRowHandle = Rows().FindIndex(r => r.code == "Language");

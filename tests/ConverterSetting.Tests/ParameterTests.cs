@@ -129,27 +129,36 @@ namespace ConverterSetting.Tests
         {
             using var app = new TestApp();
             app.NewConnectedDrive();
-            var (_, view, rows) = ShowGroup(app, "P00");
+            var (_, view, rows) = ShowGroup(app, "P02");
 
-            Edit(view, rows, "P00.03", editor => editor.EditValue = 60.5m);
-            Assert.Equal(6050, app.Register(3));
+            Edit(view, rows, "P02.05", editor => editor.EditValue = 12.5m);
+            Assert.Equal(125, app.Register(517));
 
             app.Project.GetDriveModbus(1).Close();
-            Edit(view, rows, "P00.03", editor => editor.EditValue = 70m);
-            Assert.Equal(6050, app.Register(3));
-            Assert.Equal("60.5", rows.Single(p => p.funCode == "P00.03").setValue);
+            Edit(view, rows, "P02.05", editor => editor.EditValue = 20m);
+            Assert.Equal(125, app.Register(517));
+            Assert.Equal("12.5", rows.Single(p => p.funCode == "P02.05").setValue);
+
+            app.Connect();
+            Edit(view, rows, "P02.01", editor => editor.EditValue = 12.5m);
+            Assert.Equal(125, app.Register(513));
         }
 
         [Fact]
         public void EditorsFollowTheCodesLevels()
         {
             using var app = new TestApp("1802=100");
+            var database = Program.GetService<ISqlSugarClient>();
+            var dropDown = database.Queryable<FUNCODE>().First(p => p.funCode == "P00.00");
+            dropDown.details = "1：无PG矢量控制模式1\n2：空间电压矢量控制模式";
+            dropDown.scale = "0";
+            database.Updateable(dropDown).ExecuteCommand();
             app.NewConnectedDrive();
             var (_, view, rows) = ShowGroup(app, "P00");
 
             Edit(view, rows, "P00.00", editor => ((LookUpEdit)editor).ItemIndex = 1);
-            Assert.Equal(1, app.Register(0));
-            Assert.Equal("1：无PG矢量控制模式1", rows.Single(p => p.funCode == "P00.00").setValue);
+            Assert.Equal(2, app.Register(0));
+            Assert.Equal("2：空间电压矢量控制模式", rows.Single(p => p.funCode == "P00.00").setValue);
             Edit(view, rows, "P00.18", editor => editor.EditValue = 2m);
             Assert.Equal(2, app.Register(18));
 
@@ -169,6 +178,7 @@ namespace ConverterSetting.Tests
         public void MultiBaseEditorConvertsBetweenBasesAndWritesTheValue()
         {
             using var app = new TestApp();
+            Program.GetService<ISqlSugarClient>().Insertable(new FUNCODE { ethAddr = "1799", comAddr = "1799", funCode = "P07.07", name = "LED停机显示参数选择", defaultVal = "0", scale = "0", writeLevel = "0", showLevel = "2", minVal = "0", maxVal = "65535" }).ExecuteCommand();
             app.NewConnectedDrive();
             var form = Program.GetService<MultiBaseInputForm>();
             form.funCode = "P07.06";
@@ -187,6 +197,13 @@ namespace ConverterSetting.Tests
             TestApp.Find<SimpleButton>(form, "simpleButton1").PerformClick();
             Assert.Equal(255, app.Register(1798));
             Assert.True(form.IsDisposed);
+
+            form = Program.GetService<MultiBaseInputForm>();
+            form.funCode = "P07.07";
+            app.Show(form);
+            TestApp.Find<TextEdit>(form, "hex_textEdit").Text = "1F4";
+            TestApp.Find<SimpleButton>(form, "simpleButton1").PerformClick();
+            Assert.Equal(500, app.Register(1799));
         }
 
         [Fact]
@@ -199,9 +216,14 @@ namespace ConverterSetting.Tests
             app.Show(form);
             var input = TestApp.Find<TextEdit>(form, "decimal_textEdit");
 
+            TestApp.Find<SimpleButton>(form, "simpleButton1").PerformClick();
             input.Text = "2";
             TestApp.Find<SimpleButton>(form, "simpleButton1").PerformClick();
-            Assert.True(TestApp.Pump(() => app.Messages.Contains("该参数输入必须满足最大和最小值的区间。")));
+            Assert.True(TestApp.Pump(() => app.Messages.Count(m => m == "该参数输入必须满足最大和最小值的区间。") == 2));
+            app.Drive.Stop();
+            input.Text = "1";
+            TestApp.Find<SimpleButton>(form, "simpleButton1").PerformClick();
+            Assert.True(TestApp.Pump(() => app.Messages.Any(m => m.StartsWith("参数写入失败："))));
             app.Project.GetDriveModbus(1).Close();
             input.Text = "1";
             TestApp.Find<SimpleButton>(form, "simpleButton1").PerformClick();

@@ -32,12 +32,14 @@ namespace ConverterSetting.Tests
             using var app = new TestApp();
             app.NewProject("first");
             app.AddTcpDrive(2);
+            app.Project.GetDriveFunCode(2).GetFunCode("P02.04").currentValue = "380";
             app.NewProject("second");
             Assert.Empty(app.Project.GetDrives());
 
             app.Project.OpenProject(app.ProjectFile("first"));
 
             Assert.Equal(2, app.Project.GetDrives().Single().Station);
+            Assert.Equal("380", app.Project.GetDriveFunCode(2).GetFunCode("P02.04").currentValue);
             Assert.Equal(2, app.Project.GetCurrentDriveId());
             Assert.Contains(app.Tree, t => t.ImgIndex == TreeType.Drive && t.DriveId == 2);
             var error = Assert.Throws<Exception>(() => app.Project.OpenProject(app.ProjectFile("missing")));
@@ -123,18 +125,26 @@ namespace ConverterSetting.Tests
         }
 
         [Fact]
-        public void NewProjectForgetsTheOldProjectsEndpoints()
+        public void NewOrOpenedProjectClosesTheOldLinksAndForgetsTheirEndpoints()
         {
             using var app = new TestApp();
             app.NewProject("old");
             app.AddTcpDrive(2);
+            app.Connect(2);
+            var oldLink = app.Project.GetDriveModbus(2);
             app.NewProject("new");
+            Assert.False(oldLink.Connected);
             app.AddTcpDrive(1);
             app.Connect(1);
             var link = app.Project.GetDriveModbus(1);
 
             app.Project.DeleteDrive(1);
+            Assert.False(link.Connected);
 
+            app.AddTcpDrive(1);
+            app.Connect(1);
+            link = app.Project.GetDriveModbus(1);
+            app.Project.OpenProject(app.ProjectFile("old"));
             Assert.False(link.Connected);
         }
 
