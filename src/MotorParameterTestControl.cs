@@ -160,7 +160,7 @@ namespace ConverterSetting
                     var scale = 1;
                     if (paramInfo != null)
                     {
-                        scale = Convert.ToInt32(paramInfo.scale);
+                        scale = paramInfo.scale;
                     }
                     // Multiplying by the scale turns the engineering value into the register's
                     // integer units; with a scale of 10, 0.4 becomes 4 and 1.3 becomes 13. The
@@ -296,8 +296,8 @@ namespace ConverterSetting
 
             // Every run mode is written as a single value to the same address, 8192. The MotorOperationMode
             // value chosen is the command itself.
-            var ComAddr = 8192.ToString();
-            var result = modbusService.Write(ComAddr, Convert.ToInt16(operationMode));
+            var comAddr = ((int)MotorOperationMode.Address).ToString();
+            var result = modbusService.Write(comAddr, Convert.ToInt16(operationMode));
             if (!result.IsSuccess)
             {
                 XtraMessageBox.Show($"操作失败: {result.Message}", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
