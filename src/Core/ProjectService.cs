@@ -149,7 +149,7 @@ namespace ConverterSetting.Core
         /// Get all Modbus services
         /// </summary>
         /// <returns>Modbus services</returns>
-        public List<IModbusBaseService> GetAllModbuService()
+        public List<IModbusBaseService> GetAllModbusService()
         {
             return this.driveModbusDic.Values.ToList();
         }
@@ -157,11 +157,11 @@ namespace ConverterSetting.Core
         /// <summary>
         /// Save drive function code
         /// </summary>
-        /// <param name="diveId">diveId</param>
+        /// <param name="driveId">driveId</param>
         /// <param name="filePath">filePath</param>
-        public void SaveDriveFunCode(int diveId, string filePath)
+        public void SaveDriveFunCode(int driveId, string filePath)
         {
-            var funCode = GetDriveFunCode(diveId);
+            var funCode = GetDriveFunCode(driveId);
             if (funCode is null)
             {
                 return;
@@ -182,14 +182,14 @@ namespace ConverterSetting.Core
             foreach (var drive in drives)
             {
                 // Throws if a drive has no registered Modbus service.
-                var flag = GetDriveModbus(drive.Station).Connected;
+                var connected = GetDriveModbus(drive.Station).Connected;
                 driveInfos.Add(new DriveListInfo
                 {
                     Id = drive.Station,
                     DriveType = drive.DriveType == DriveType.TCP ? "TCP/IP" : "COM",
                     Name = drive.Name,
                     Station = drive.Station,
-                    ConnectionState = flag ? "在线" : "离线"
+                    ConnectionState = connected ? "在线" : "离线"
                 });
             }
             return driveInfos;
@@ -204,8 +204,8 @@ namespace ConverterSetting.Core
             List<TreeMenu> treeList = new List<TreeMenu>();
             treeList.Add(new TreeMenu
             {
-                Id = (0).ToString(),
-                ParentId = ((int)0).ToString(),
+                Id = "0",
+                ParentId = "0",
                 Name = this.projectName,
                 ImgIndex = TreeType.Project,
             });
@@ -214,13 +214,13 @@ namespace ConverterSetting.Core
             {
                 // Child node ids derive from the station, e.g. station 3 gives group id 301 and
                 // other nodes "3002" to "3007" by string concatenation.
-                var prefix = (driveId) * 100;
+                var prefix = driveId * 100;
                 var driveName = driveDic[driveId].Name;
                 treeList.Add(new TreeMenu
                 {
-                    Id = (driveId).ToString(),
+                    Id = driveId.ToString(),
                     DriveId = driveId,
-                    ParentId = (0).ToString(),
+                    ParentId = "0",
                     Name = driveName,
                     ImgIndex = TreeType.Drive
                 });
@@ -249,7 +249,7 @@ namespace ConverterSetting.Core
                 }
                 treeList.Add(new TreeMenu
                 {
-                    Id = prefix.ToString() + (2).ToString(),
+                    Id = prefix + "2",
                     DriveId = driveId,
                     ParentId = driveId.ToString(),
                     Name = "控制面板",
@@ -257,7 +257,7 @@ namespace ConverterSetting.Core
                 });
                 treeList.Add(new TreeMenu
                 {
-                    Id = prefix.ToString() + (3).ToString(),
+                    Id = prefix + "3",
                     DriveId = driveId,
                     ParentId = driveId.ToString(),
                     Name = "比较默认值",
@@ -265,7 +265,7 @@ namespace ConverterSetting.Core
                 });
                 treeList.Add(new TreeMenu
                 {
-                    Id = prefix.ToString() + (4).ToString(),
+                    Id = prefix + "4",
                     DriveId = driveId,
                     ParentId = driveId.ToString(),
                     Name = "设备故障状态",
@@ -273,7 +273,7 @@ namespace ConverterSetting.Core
                 });
                 treeList.Add(new TreeMenu
                 {
-                    Id = prefix.ToString() + (5).ToString(),
+                    Id = prefix + "5",
                     DriveId = driveId,
                     ParentId = driveId.ToString(),
                     Name = "设备状态",
@@ -281,7 +281,7 @@ namespace ConverterSetting.Core
                 });
                 treeList.Add(new TreeMenu
                 {
-                    Id = prefix.ToString() + (6).ToString(),
+                    Id = prefix + "6",
                     DriveId = driveId,
                     ParentId = driveId.ToString(),
                     Name = "变频器参数设置",
@@ -289,7 +289,7 @@ namespace ConverterSetting.Core
                 });
                 treeList.Add(new TreeMenu
                 {
-                    Id = prefix.ToString() + (7).ToString(),
+                    Id = prefix + "7",
                     DriveId = driveId,
                     ParentId = driveId.ToString(),
                     Name = "变频器日志",
@@ -336,13 +336,13 @@ namespace ConverterSetting.Core
             // in-memory drives are cleared.
             SaveProject(true);
             // The old project's links are closed before they are dropped.
-            GetAllModbuService().ForEach(p => p.Close());
+            GetAllModbusService().ForEach(p => p.Close());
             driveFunCodeDic.Clear();
             driveModbusDic.Clear();
             driveModbusIpDic.Clear();
             driveDic.Clear();
             ProjectRefresh();
-            InsretRecentProject(projectFilePath, projectName);
+            InsertRecentProject(projectFilePath, projectName);
         }
 
         /// <summary>
@@ -359,12 +359,11 @@ namespace ConverterSetting.Core
             // Drive entries are rebuilt through the Create methods, so a duplicate station in the
             // file throws part way through.
             ProjectInfo projectInfo = JsonSerializer.Deserialize<ProjectInfo>(json);
-            GetAllModbuService().ForEach(p => p.Close());
+            GetAllModbusService().ForEach(p => p.Close());
             driveFunCodeDic.Clear();
             driveModbusDic.Clear();
             driveModbusIpDic.Clear();
             driveDic.Clear();
-            driveModbusIpDic.Clear();
             var driveInfos = projectInfo.Drives;
             var projectFolder = new DirectoryInfo(projectFilePath);
             // DirectoryInfo on a file path; its Parent is the folder containing the project file.
@@ -391,7 +390,7 @@ namespace ConverterSetting.Core
                 // stays.
                 this.currentDriveId = driveInfos.FirstOrDefault().Station;
             }
-            InsretRecentProject(this.projectFilePath, projectName);
+            InsertRecentProject(this.projectFilePath, projectName);
             ProjectRefresh();
             UpdateRecentProjectTime(projectName);
         }
@@ -436,7 +435,7 @@ namespace ConverterSetting.Core
             {
                 this.projectFolderPath = newProjectFolderPath;
                 this.projectFilePath = Path.Combine(projectFolderPath, projectName + ".json");
-                InsretRecentProject(this.projectFilePath, projectName);
+                InsertRecentProject(this.projectFilePath, projectName);
             }
             //如果项目文件不存在 需要创建一下目录
             string json = JsonSerializer.Serialize(projectInfo, new JsonSerializerOptions { WriteIndented = true });
@@ -567,28 +566,28 @@ namespace ConverterSetting.Core
         {
             var service = GetDriveModbus(driveId);
             var driveInfo = this.GetDriveInfo(driveId);
-            driveFunCodeDic.TryRemove(driveId, out FunCodeService instance);
+            driveFunCodeDic.TryRemove(driveId, out _);
 
             // The shared TCP connection is closed and removed only when no remaining drive still
             // uses the same (ip, port).
-            driveModbusIpDic.TryRemove(driveInfo.Station, out var ipInfo);
+            driveModbusIpDic.TryRemove(driveInfo.Station, out _);
             var ipInfoCurrent = (driveInfo.Ip, driveInfo.Port);
-            bool flag = false;
+            bool endpointStillUsed = false;
             foreach (var ipKey in driveModbusIpDic.Keys)
             {
                 var ipInfoValue = driveModbusIpDic[ipKey];
                 if (ipInfoCurrent == ipInfoValue)
                 {
-                    flag = true;
+                    endpointStillUsed = true;
                 }
             }
-            if (!flag)
+            if (!endpointStillUsed)
             {
                 //Close opened
                 service?.Close();
-                driveModbusDic.TryRemove(driveInfo.DriveType == DriveType.TCP ? ipInfoCurrent : (string.Empty, driveInfo.Station), out var driveService);
+                driveModbusDic.TryRemove(driveInfo.DriveType == DriveType.TCP ? ipInfoCurrent : (string.Empty, driveInfo.Station), out _);
             }
-            driveDic.TryRemove(driveId, out var driveInfoTemp);
+            driveDic.TryRemove(driveId, out _);
             ProjectRefresh();
             if (this.driveDic.Count > 0)
             {
@@ -598,7 +597,7 @@ namespace ConverterSetting.Core
             }
         }
 
-        public void InsretRecentProject(string projectFilePath, string projectName)
+        public void InsertRecentProject(string projectFilePath, string projectName)
         {
             var sqlSugarClient = Program.GetService<SqlSugar.SqlSugarClient>();
             // Adds a recent entry only when the same name and path pair is not already recorded.

@@ -170,7 +170,7 @@ namespace ConverterSetting.Tests
             {
                 form.Dispose();
             }
-            foreach (var modbus in Project.GetAllModbuService())
+            foreach (var modbus in Project.GetAllModbusService())
             {
                 modbus.Close();
             }
