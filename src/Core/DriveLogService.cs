@@ -81,8 +81,7 @@ namespace ConverterSetting.Core
                             // An empty drive IP falls back to the loopback address; the log stream
                             // always uses port 15000, not the drive's Modbus port.
                             string ip = string.IsNullOrEmpty(drive.Ip) ? "127.0.0.1" : drive.Ip;
-                            string port = "15000";
-                            IPEndPoint serverEndPort = new IPEndPoint(IPAddress.Parse(ip), int.Parse(port));
+                            IPEndPoint serverEndPort = new IPEndPoint(IPAddress.Parse(ip), 15000);
                             // Any connect or parse failure is swallowed, so callers see the
                             // outcome only through Connected.
                             await tcpClient.ConnectAsync(serverEndPort);

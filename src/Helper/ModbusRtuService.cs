@@ -26,7 +26,7 @@ namespace ConverterSetting.Helper
                     {
                         // Skips the heartbeat while RefreshTimestamp has been called within the
                         // last second.
-                        if (Connected && ChecLastUpdate())
+                        if (Connected && CheckLastUpdate())
                         {
                             lock (_lock)
                             {
@@ -65,7 +65,7 @@ namespace ConverterSetting.Helper
         /// True once at least one second has passed since the last refresh. A refresh 0.8 s ago
         /// gives false; one 1.2 s ago gives true.
         /// </summary>
-        public bool ChecLastUpdate()
+        public bool CheckLastUpdate()
         {
             return (DateTime.Now - _lastUpdateTime).TotalSeconds >= 1;
         }

@@ -15,19 +15,18 @@ namespace ConverterSetting.Helper
     {
         public bool EnableState { get; set; } = false;
         private ModbusTcpNet modbusTcpNet = null;
-        private readonly object _syncRoot = new object();
         /// <summary>
         /// Heartbeat loop and public reads and writes take this same monitor, so a heartbeat never
         /// interleaves with another request on the socket.
         /// </summary>
-        private object _lock {  get { return _syncRoot; } }
+        private readonly object _lock = new object();
         public bool Connected
         {
             get
             {
                 // Stays false before Open and after the socket is gone, so callers and the
                 // heartbeat can poll it without a connection.
-                if (modbusTcpNet == null || modbusTcpNet?.pipeTcpNet == null || modbusTcpNet?.pipeTcpNet.Socket == null)
+                if (modbusTcpNet?.pipeTcpNet?.Socket == null)
                 {
                     return false;
                 }
@@ -78,7 +77,7 @@ namespace ConverterSetting.Helper
                             // With a 1 s delay and a 1 s idle check, a heartbeat goes out roughly
                             // every one to two seconds while idle, and never while other requests
                             // keep the link busy.
-                            if (this.Connected && this.ChecLastUpdate())
+                            if (this.Connected && this.CheckLastUpdate())
                             {
                                 lock (_lock)
                                 {
@@ -104,7 +103,7 @@ namespace ConverterSetting.Helper
                 }
             }, heartbeatTokenSource.Token);
         }
-        public bool ChecLastUpdate()
+        public bool CheckLastUpdate()
         {
             return (DateTime.Now - _lastUpdateTime).TotalSeconds >= 1.0;
         }
@@ -139,7 +138,7 @@ namespace ConverterSetting.Helper
                 }
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }

@@ -40,7 +40,7 @@ namespace ConverterSetting.Core.Dto
             }
             // Truncates toward zero, e.g. 2 of 3 gives 66; no clamping, so CurrentCount above
             // SumCount exceeds 100.
-            return (int)((double.Parse(CurrentCount.ToString()) / double.Parse(SumCount.ToString())) * 100);
+            return (int)((double)CurrentCount / SumCount * 100);
         }
     }
 }
