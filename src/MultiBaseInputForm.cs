@@ -59,8 +59,8 @@ namespace ConverterSetting
         {
             // The cast holds because these handlers are only attached to TextEdit controls in
             // Load.
-            TextEdit trigeredSender = (TextEdit)sender;
-            string inputValue = trigeredSender.Text;
+            TextEdit triggeredSender = (TextEdit)sender;
+            string inputValue = triggeredSender.Text;
             // Clearing the fields re-raises EditValueChanged with empty text, which lands back in
             // this branch and returns, so the recursion stops after one level.
             if (string.IsNullOrWhiteSpace(inputValue))
@@ -70,7 +70,7 @@ namespace ConverterSetting
                 this.textEdit3.Text = "";
                 return;
             }
-            if (trigeredSender == textEdit1)
+            if (triggeredSender == textEdit1)
             {
                 if (IsBinaryString(inputValue))
                 {
@@ -86,7 +86,7 @@ namespace ConverterSetting
                     textEdit1.Text = "";
                 }
             }
-            else if (trigeredSender == textEdit3)
+            else if (triggeredSender == textEdit3)
             {
                 // Only textEdit3 accepts a "0x" prefix. Convert.ToInt32 with base 16 gives a
                 // negative result when the top bit is set, for example "0xFFFFFFFF" gives -1, and
@@ -112,7 +112,7 @@ namespace ConverterSetting
                     textEdit3.Text = "";
                 }
             }
-            else if (trigeredSender == textEdit2)
+            else if (triggeredSender == textEdit2)
             {
                 if (IsHexadecimalString(inputValue))
                {
@@ -129,8 +129,8 @@ namespace ConverterSetting
 
         private void UpdateOtherBases(object sender)
         {
-            TextEdit trigeredSender = (TextEdit)sender;
-            string inputValue = trigeredSender.Text;
+            TextEdit triggeredSender = (TextEdit)sender;
+            string inputValue = triggeredSender.Text;
             // Each assignment below re-enters this handler with empty text and stops here, so
             // clearing does not loop.
             if (string.IsNullOrWhiteSpace(inputValue))
@@ -140,7 +140,7 @@ namespace ConverterSetting
                 this.hex_textEdit.Text = "";
                 return;
             }
-            if (trigeredSender == binary_textEdit)
+            if (triggeredSender == binary_textEdit)
             {
                 if (IsBinaryString(inputValue))
                 {
@@ -155,7 +155,7 @@ namespace ConverterSetting
                     this.binary_textEdit.Text = "";
                 }
             }
-            else if (trigeredSender == decimal_textEdit)
+            else if (triggeredSender == decimal_textEdit)
             { 
                 // Negative and non-numeric input is rejected, because the conversions below only
                 // handle values of 0 or more.
@@ -170,7 +170,7 @@ namespace ConverterSetting
                     this.decimal_textEdit.Text = "";
                 }
             }
-            else if (trigeredSender == hex_textEdit)
+            else if (triggeredSender == hex_textEdit)
             {
                 if (IsHexadecimalString(inputValue) && inputValue.Length <= 16)
                 {
@@ -320,8 +320,7 @@ namespace ConverterSetting
                 // the scale's size; a scale of zero leaves the value as it is.
                 // Convert.ToInt16 rounds to the nearest integer, with halves going to the even
                 // one, and throws OverflowException outside -32768..32767.
-                retValShort = Convert.ToInt16(System.Convert.ToDouble(this.decimal_textEdit.EditValue) * Math.Max(1, Math.Abs(funCodeTemp.scale)));
-                retVal = (ushort)(Convert.ToDouble(this.decimal_textEdit.Text) * funCodeTemp.scale);
+                retValShort = Convert.ToInt16(Convert.ToDouble(this.decimal_textEdit.EditValue) * Math.Max(1, Math.Abs(funCodeTemp.scale)));
                 retw = modbusClientService.Write(this.address, retValShort);
             }
 
@@ -370,17 +369,17 @@ namespace ConverterSetting
             this.textEdit3.Text = retOriginalValue;
          
             this.details.Text = funCodeInfo.details;
-            // This overwrites the text set at line 313 with GetCurrentValue(funCode), and it does
-            // so whether or not the client is connected.
+            // This overwrites the text set above with GetCurrentValue(funCode), and it does so
+            // whether or not the client is connected.
             this.textEdit3.Text = funCodeService.GetCurrentValue(funCode);
 
             // The same min/max go to both panels. For example, min 0 and max 65535 show as
             // "(0~65535)" and "(0~FFFF)", with no 0x prefix, replacing the designer text.
             this.minVal = Convert.ToInt32(funCodeService.GetMinValue(funCodeInfo.funCode));
             this.maxVal = Convert.ToInt32(funCodeService.GetMaxValue(funCodeInfo.funCode));
-            this.labelControl4.Text = string.Format("({0}" + '~' + "{1})", this.minVal, this.maxVal);
+            this.labelControl4.Text = string.Format("({0}~{1})", this.minVal, this.maxVal);
             this.labelControl5.Text = "(" + this.minVal.ToString("X") + '~' + this.maxVal.ToString("X") + ")";
-            this.labelControl7.Text = string.Format("({0}" + '~' + "{1})", this.minVal, this.maxVal);
+            this.labelControl7.Text = string.Format("({0}~{1})", this.minVal, this.maxVal);
             this.labelControl6.Text = "(" + this.minVal.ToString("X") + '~' + this.maxVal.ToString("X") + ")";
 
         }
