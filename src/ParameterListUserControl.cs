@@ -36,7 +36,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
     /// <summary>
     /// 更新进度条定时器
     /// </summary>
-    private System.Windows.Forms.Timer progresstTmer;
+    private System.Windows.Forms.Timer progressTimer;
 
     /// <summary>
     /// 更新表格数组定时器
@@ -60,7 +60,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void GridView1_CellValueChangedAsync(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+    private void GridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
     {
         var rowHandle = e.RowHandle;
         // Any non-null setValue is turned into text here so it can be compared with oldSetValue
@@ -189,8 +189,8 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
             FunCodeInfo funCodeInfo = funCodeService.GetFunCode(funCode);
             if (funCodeInfo != null)
             {
-                var modbusServive = projectService.GetDriveModbus(id);
-                if ((modbusServive != null && !modbusServive.Connected) || !funCodeInfo.isRead)
+                var modbusService = projectService.GetDriveModbus(id);
+                if ((modbusService != null && !modbusService.Connected) || !funCodeInfo.isRead)
                 {
                     e.Appearance.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ff8352");
                 }
@@ -255,8 +255,8 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
             {
                 return;
             }
-            var modbusServive = projectService.GetDriveModbus(id);
-            if (modbusServive == null)
+            var modbusService = projectService.GetDriveModbus(id);
+            if (modbusService == null)
             {
                 return;
             }
@@ -367,7 +367,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
         {
             if (param.ToString().Split('.').Length < 2)
             {
-                return (decimal)0.1;
+                return 0.1m;
             }
             int count = param.ToString().Split('.')[1].Length;
             string sum = "0.";
@@ -378,7 +378,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
             sum += "1";
             return decimal.Parse(sum);
         }
-        return (decimal)1;
+        return 1m;
     }
 
     /// <summary>
@@ -401,13 +401,13 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
         gridView1.OptionsView.ShowGroupPanel = false;
         gridView1.OptionsFind.AlwaysVisible = false;
         gridView1.RowCellStyle += GridView1_RowCellStyle;
-        gridView1.CellValueChanged += GridView1_CellValueChangedAsync;
+        gridView1.CellValueChanged += GridView1_CellValueChanged;
         gridView1.MouseDown += gridView1_MouseDown;
         //更新进度条
-        progresstTmer = new System.Windows.Forms.Timer();
-        progresstTmer.Interval = 100;
-        progresstTmer.Start();
-        progresstTmer.Tick += ProgresstTmer_Tick;
+        progressTimer = new System.Windows.Forms.Timer();
+        progressTimer.Interval = 100;
+        progressTimer.Start();
+        progressTimer.Tick += ProgressTimer_Tick;
 
         updateDataTask();
     }
@@ -452,7 +452,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void ProgresstTmer_Tick(object sender, EventArgs e)
+    private void ProgressTimer_Tick(object sender, EventArgs e)
     {
         try
         {
@@ -623,7 +623,7 @@ public partial class ParameterListUserControl : DevExpress.XtraEditors.XtraUserC
     /// </summary>
     private void ParameterListUserControl_Disposed(object sender, EventArgs e)
     {
-        progresstTmer?.Stop();
+        progressTimer?.Stop();
         readFunCodeTokenSource?.Cancel();
         updateDataTokenSource?.Cancel();
     }
