@@ -53,14 +53,14 @@ namespace ConverterSetting
             // This is a Windows Forms timer, so Tick is raised on the UI thread. Ticks therefore
             // never overlap, and the lamps can be set directly. If a read takes longer than the
             // interval, the next tick simply waits for it.
-            faultTimer.Tick += FaultTimer_Tick1;
+            faultTimer.Tick += FaultTimer_Tick;
             //启动定时器
             faultTimer.Start();
             //获取设备状态
             GetDriveState();
         }
 
-        private void FaultTimer_Tick1(object sender, EventArgs e)
+        private void FaultTimer_Tick(object sender, EventArgs e)
         {
             // Each tick does a full refresh. Every lamp is set to green or grey again, so no state
             // carries over from the previous read.
@@ -175,15 +175,6 @@ namespace ConverterSetting
                 {
                     KeyboardControlImg.Image = Resources.grey;
                 }
-                //运行准备未就绪
-                if (driveState.NotReadyToRun)
-                {
-                    NotReadyToRunImg.Image = Resources.green;
-                }
-                else
-                {
-                    NotReadyToRunImg.Image = Resources.grey;
-                }
                 //端子控制
                 if (driveState.TerminalControl)
                 {
@@ -224,8 +215,6 @@ namespace ConverterSetting
                 OverloadWarningImg.Image = Resources.grey;
                 //键盘控制
                 KeyboardControlImg.Image = Resources.grey;
-                //运行准备未就绪
-                NotReadyToRunImg.Image = Resources.grey;
                 //端子控制
                 TerminalControlImg.Image = Resources.grey;
                 //通讯控制

@@ -56,13 +56,7 @@ namespace ConverterSetting
         /// </summary>
         public List<SYSCONFIG> LoadData()
         {
-            List<SYSCONFIG> arrayList = [];
-            List<SYSCONFIG> list = _sugarClient.Queryable<SYSCONFIG>().ToListAsync().Result;
-            foreach (SYSCONFIG drive in list)
-            {
-                arrayList.Add(drive);
-            }
-            return list;
+            return _sugarClient.Queryable<SYSCONFIG>().ToListAsync().Result;
         }
         private void InitializeButtons()
         {
@@ -101,12 +95,8 @@ namespace ConverterSetting
         private string GetSelectedPrimaryKeyId()
         {
             var view = gridControl1.MainView as GridView;
-            var obj = view.FocusedRowObject;
-            if (obj == null) { return null; }
-            var variable = (SYSCONFIG)obj;
-            if (variable?.id == null) { return null; }
-
-            return variable.id;
+            var sysConfig = (SYSCONFIG)view.FocusedRowObject;
+            return sysConfig?.id;
         }
     }
 }
